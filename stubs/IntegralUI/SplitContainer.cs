@@ -168,6 +168,24 @@ namespace LidorSystems.IntegralUI.Containers
             Invalidate();
         }
 
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            CommandButton button = TabStripButtons.Find(b => b.Bounds.Contains(e.Location));
+            if (button == null)
+                return;
+
+            if (button.ButtonType == CommandButtonType.Expand)
+            {
+                collapsed = collapsed == 0 ? 2 : 0;
+                Arrange();
+            }
+            else if (button.ButtonType == CommandButtonType.Maximize)
+                Orientation = orientation == Orientation.Horizontal ? Orientation.Vertical : Orientation.Horizontal;
+
+            TabStripButtonClicked?.Invoke(this, new ObjectClickEventArgs(button));
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
