@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using IntegralUI_WinForms_Samples;
 using Xunit;
+using Label = LidorSystems.IntegralUI.Controls.Label;
 using SplitContainer = LidorSystems.IntegralUI.Containers.SplitContainer;
 
 namespace ExpandButton.Tests
@@ -107,6 +108,31 @@ namespace ExpandButton.Tests
                 Click(split, 1);
                 Assert.False(split.Panel1Collapsed || split.Panel2Collapsed);
                 Assert.Equal(Panel1Bounds(split), split.Panel1.Bounds);
+            }
+        }
+
+        [Fact]
+        public void LabelDrawsTheThreeParagraphsOnTheFadedBackground()
+        {
+            using (Form1 form = new Form1())
+            {
+                Label label = form.Controls.OfType<Label>().Single();
+                Bitmap bitmap = new Bitmap(label.Width, label.Height);
+                label.DrawToBitmap(bitmap, new Rectangle(Point.Empty, bitmap.Size));
+
+                Assert.Equal(Color.LightYellow.ToArgb(), bitmap.GetPixel(1, 1).ToArgb());
+                Assert.InRange(bitmap.GetPixel(1, label.Height - 2).B, Color.Ivory.B - 3, Color.Ivory.B);
+
+                // count the blocks of rows with dark text, split by gaps of an empty line or more
+                int blocks = 0, gap = 100;
+                for (int y = 0; y < bitmap.Height; y++)
+                {
+                    bool dark = Enumerable.Range(0, bitmap.Width).Any(x => bitmap.GetPixel(x, y).GetBrightness() < 0.3f);
+                    if (dark && gap >= 10)
+                        blocks++;
+                    gap = dark ? 0 : gap + 1;
+                }
+                Assert.Equal(3, blocks);
             }
         }
     }
