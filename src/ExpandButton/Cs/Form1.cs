@@ -45,11 +45,8 @@ namespace IntegralUI_WinForms_Samples
 
         private void splitContainer1_TabStripButtonClicked(object sender, ObjectClickEventArgs e)
         {
-            if (e.Object is LidorSystems.IntegralUI.Controls.CommandButton)
+            if (e.Object is LidorSystems.IntegralUI.Controls.CommandButton btn)
             {
-                LidorSystems.IntegralUI.Controls.CommandButton btn =
-                    (LidorSystems.IntegralUI.Controls.CommandButton)e.Object;
-
                 switch (btn.Key)
                 {
                     case "EXPAND_UP":
